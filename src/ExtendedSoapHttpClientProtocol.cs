@@ -1,0 +1,6 @@
+namespace Telerik.WebServices.DynamicProxy {
+    
+    
+    public class ExtendedSoapHttpClientProtocol : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    }
+}
