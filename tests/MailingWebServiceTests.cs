@@ -1,5 +1,4 @@
 namespace Telerik.WebServices.DynamicProxy.Tests {
-    using System;
     using System.Linq;
     using netDumbster.smtp;
     using Xunit;
