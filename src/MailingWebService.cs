@@ -19,7 +19,7 @@ namespace Telerik.WebServices.DynamicProxy {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.telerik.com/PauseSending", RequestNamespace="http://services.telerik.com/", ResponseNamespace="http://services.telerik.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void PauseSending(System.Guid newsletterId) {
-            object[] results = this.Invoke("PauseSending", new object[] {
+            this.Invoke("PauseSending", new object[] {
                         newsletterId});
         }
         
@@ -34,7 +34,7 @@ namespace Telerik.WebServices.DynamicProxy {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.telerik.com/ResumeSending", RequestNamespace="http://services.telerik.com/", ResponseNamespace="http://services.telerik.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ResumeSending(System.Guid newsletterId, string defaultHostEmail, string smtpHost, int smtpPort, string smtpUsername, string smtpPassword, bool smtpSsL) {
-            object[] results = this.Invoke("ResumeSending", new object[] {
+            this.Invoke("ResumeSending", new object[] {
                         newsletterId,
                         defaultHostEmail,
                         smtpHost,
@@ -61,7 +61,7 @@ namespace Telerik.WebServices.DynamicProxy {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.telerik.com/SendEmails", RequestNamespace="http://services.telerik.com/", ResponseNamespace="http://services.telerik.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendEmails(string[] toList, string body, string subject, string senderName, string senderAddress, string defaultHostEmail, string smtpHost, int smtpPort, string smtpUsername, string smtpPassword, bool smtpSsL) {
-            object[] results = this.Invoke("SendEmails", new object[] {
+            this.Invoke("SendEmails", new object[] {
                         toList,
                         body,
                         subject,
@@ -96,7 +96,7 @@ namespace Telerik.WebServices.DynamicProxy {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.telerik.com/SendEmailsWithDBUpdaing", RequestNamespace="http://services.telerik.com/", ResponseNamespace="http://services.telerik.com/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void SendEmailsWithDBUpdaing(System.Guid newsletterId, string senderName, string from, string defaultHostEmail, string[] toList, string body, string subject, string smtpHost, int smtpPort, string smtpUsername, string smtpPassword, bool smtpSsL) {
-            object[] results = this.Invoke("SendEmailsWithDBUpdaing", new object[] {
+            this.Invoke("SendEmailsWithDBUpdaing", new object[] {
                         newsletterId,
                         senderName,
                         from,
